@@ -3,8 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using Boo.Lang.Runtime;
-using Boo.Lang.Runtime.DynamicDispatching;
-using Boo.Lang.Runtime.Extensions;
 
 [Serializable]
 public class FloatUp : MonoBehaviour

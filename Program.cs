@@ -39,16 +39,22 @@ public class Program {
 		return hidden;
 	}
 
-	public static void Main () => new Program ().Play ();
+	public static void Main () => new Program ().Run ();
 
-	void Play () {
-		Engine.Frame (0.125f);
+	public static void Play (int frames) {
+		for (int i = 0; i < frames; i++)
+			Engine.Frame (0.125f);
+	}
+
+	public void Touch (Component touched, Collider2D by = null) => touched.gameObject.SendMessage ("OnTriggerEnter2D", by ?? player);
+
+	void Run () {
+		Play (1);
 		foreach (var touched in new Component [] { platform, jumper, change.fuel })
-			touched.gameObject.SendMessage ("OnTriggerEnter2D", player);
+			Touch (touched);
 		message.activateAd ();
 		message.Close ();
-		for (int i = 0; i < 10; i++)
-			Engine.Frame (0.125f);
+		Play (10);
 		Console.WriteLine ($"mine shown: {platform.mine.activeSelf}, jumper dropped: {!jumper.rigid.isKinematic}, "
 			+ $"Change: {change.anim.GetBool ("Change")}, mover on: {change.waypoint.enabled}, ad shown: {message.ad.activeSelf}, "
 			+ $"message closed: {!message.gameObject.activeSelf}, sprite shown: {Array.IndexOf (ui.sprites, ui.image.sprite)}, "
